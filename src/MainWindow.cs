@@ -215,9 +215,8 @@ namespace WordFrequencyCounter
 		/// <returns>The first characters of the specified input string.</returns>
 		private string FirstCharacters(string input)
 		{
-			// A string of exactly 50 characters still gets "..." appended, even though nothing is
-			// cut.
-			if (input.Length < FIRST_CHARACTERS)
+			// Only a text longer than 50 characters is cut and gets "...".
+			if (input.Length <= FIRST_CHARACTERS)
 				return input;
 
 			return String.Format("{0}...", input.Substring(0, FIRST_CHARACTERS));

@@ -61,14 +61,13 @@ namespace WordFrequencyCounter
 
             // Add each word to the string, followed by a new line except the last one
             // having a concatenated string will allow us to write it in one shot to the file
-            foreach (var word in words)
+            for (int i = 0; i < words.Length; i++)
             {
-                // Compares by value, not position, so a word equal to the last one gets no newline
-                // even earlier in the list.
-                if (word != words[words.Count() - 1])
-                    wordList += word + "\n";
+                // Compares by position, so a word equal to the last one still gets its newline.
+                if (i != words.Length - 1)
+                    wordList += words[i] + "\n";
                 else
-                    wordList += word;
+                    wordList += words[i];
             }
 
             // After the processing, the data is saved on the filesystem
