@@ -192,7 +192,7 @@ namespace WordFrequencyCounter
 			TextBoxInput.Text = String.Empty;
 		}
 		/// <summary>
-		/// Checks that the maximum number of documents has not been reached and that the input text is not empty.
+		/// Checks that the maximum number of documents has not been reached and that the input text is neither empty nor the placeholder.
 		/// </summary>
 		/// <returns><c>true</c> if the input is valid, otherwise <c>false</c>.</returns>
 		private bool CheckInput()
@@ -205,8 +205,8 @@ namespace WordFrequencyCounter
 				return false;
 			}
 
-			// Whitespace-only text passes this check.
-			return !String.IsNullOrEmpty(TextBoxInput.Text);
+			// Whitespace-only text passes this check; the untouched placeholder text does not.
+			return !String.IsNullOrEmpty(TextBoxInput.Text) && TextBoxInput.Text != DEFAULT_TEXT;
 		}
 		/// <summary>
 		/// Returns the first characters of a string.
