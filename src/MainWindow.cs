@@ -129,11 +129,11 @@ namespace WordFrequencyCounter
 
 				// The header depends only on the document count, so it comes out the same on every
 				// pass of the loop.
-				string d1 = string.Empty; 
+				string header = string.Empty; 
 			    for(int i=0; i < _documents.Count; i++)
-					d1 += String.Format("d{0}\t", i + 1); 
+					header += String.Format("d{0}\t", i + 1); 
 
-				TextBlockDocumentID.Text = d1 + "Total"; 
+				TextBlockDocumentID.Text = header + "Total"; 
 			}
 		}
 		/// <summary>

@@ -75,9 +75,9 @@ namespace WordFrequencyCounter
             {
                 // Overwrites the file at the settings path with the joined words and no trailing
                 // newline.
-                using (TextWriter f1 = new StreamWriter(Properties.Settings.Default.StopwordsPath))
+                using (TextWriter writer = new StreamWriter(Properties.Settings.Default.StopwordsPath))
                 {
-                    f1.Write(wordList);
+                    writer.Write(wordList);
                 }
 
                 new WindowMessageBox("Stopwords list successfully updated!").ShowDialog();
