@@ -320,8 +320,7 @@ namespace WordFrequencyCounter
 		/// <param name="e">The <see cref="System.Windows.RoutedEventArgs"/> instance containing the event data.</param>
 		private void ItemInfo_Click(object sender, RoutedEventArgs e)
 		{
-			WindowInfo w = new WindowInfo();
-			w.ShowDialog();
+			new WindowInfo().ShowDialog();
 		}
 		/// <summary>
 		/// Occurs when the ItemAbout is pressed.
@@ -330,8 +329,7 @@ namespace WordFrequencyCounter
 		/// <param name="e">The <see cref="System.Windows.RoutedEventArgs"/> instance containing the event data.</param>
 		private void ItemAbout_Click(object sender, RoutedEventArgs e)
 		{
-			WindowAbout w = new WindowAbout();
-			w.ShowDialog();
+			new WindowAbout().ShowDialog();
 		}
 		/// <summary>
 		/// Occurs when the ItemStopwords is pressed.
@@ -340,8 +338,7 @@ namespace WordFrequencyCounter
 		/// <param name="e">The <see cref="System.Windows.RoutedEventArgs"/> instance containing the event data.</param>
 		private void ItemStopwords_Click(object sender, RoutedEventArgs e)
 		{
-			WindowStopwords w = new WindowStopwords();
-			w.ShowDialog();
+			new WindowStopwords().ShowDialog();
 
 			// Reloaded after the dialog closes whether it was saved or cancelled.
 			RetrieveStopwords();
